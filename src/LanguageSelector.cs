@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// Cycles the circulatory meshes tagged venoso, arterial and coracao through three states held in
+/// btnCirculacao: 2 shown with their own materials, 0 x-ray with colliders off, 1 hidden. It starts
+/// at 2, so the first click gives x-ray.
+/// </summary>
+[System.Serializable]
+public class LanguageSelector : MonoBehaviour {
+public string idioma;
+public string line;
+public int runonce;
+
+	public string Line1Br  ;
+	public string Line2Br  ;
+
+	public string Line1Us  ;
+	public string Line2Us  ;
+
+	public string Line1Sp  ;
+	public string Line2Sp  ;
+
+	public string Line1Fr  ;
+	public string Line2Fr  ;
+
+	public string Line1Jp  ;
+	public string Line2Jp  ;
+
+	public GUISkin myskin;
+
+	public LanguageSelector (){
+		idioma ="us";
+		runonce = 1;
+		
+	}
+
+
+
+
+	/// <summary>
+	/// Runs once. A line value outside the listed codes leaves idioma unchanged.
+	/// </summary>
+	public void Start (){
+	
+		if (runonce == 1) {
+			if (line == "us") idioma = "us";
+			if (line == "br") idioma = "br";
+			if (line == "sp") idioma = "sp";
+			if (line == "fr") idioma = "fr";
+			if (line == "jp") idioma = "jp";
+			if (line == "la-br") idioma = "la-br";
+			if (line == "la-us") idioma = "la-us";
+			runonce = 0;
+		} 
+	}
+
+	public void OnGUI(){
+		// Both labels are 500 wide at x = width/2 - 250, so they are centred; on a 1280-pixel
+		// screen x is 390.
+		GUI.skin = myskin;
+//aviso help
+		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+50, 500, 25), Line1Us);
+		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+90, 500, 25), Line2Us);
+	}
+	public void Main (){}
+}

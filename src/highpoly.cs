@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class highpoly : MonoBehaviour {
+
+public void Update () {
+}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class load1 : MonoBehaviour {
+
+public static string line;
+public static string autentico;
+public GUISkin myskin;
+public static string stringToEdit = string.Empty;
+public void Start () {
+autentico = PlayerPrefs.GetString("autentico");
+if (autentico == "1") {
+Application.LoadLevel(2);
+}
+if (line == "1") {
+Application.LoadLevel(2);
+}
+}
+public void OnGUI () {
+GUI.skin = myskin;
+stringToEdit = GUI.TextArea (new Rect (Screen.width/2-60, Screen.height/2+20, 120, 25), stringToEdit,11);
+	if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 100, 100, 25), "sair | quit")) {
+	Application.Quit();
+	}
+	if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 60, 100, 25), "entre | enter")) {
+	Application.LoadLevel(1);
+	}
+}
+}

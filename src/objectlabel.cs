@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class objectlabel : MonoBehaviour {
+
+public Transform target;  //Object that the the label is going to be placed above.
+
+//Offset position above object (up, above the object, is done with Vector3.up).
+public Vector3 offset = Vector3.up;
+private Vector3 thisTransform;
+
+public void LateUpdate () {
+    thisTransform = Camera.main.WorldToViewportPoint(target.position);
+}
+
+public void OnGUI () {
+    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 200, 22), "estrutura");
+}
+}
