@@ -29,8 +29,8 @@ public class botaoLinfatico : MonoBehaviour
     {
         // Starts in state 2, the shown state, so the first click switches to x-ray.
         this.myVariable = 2;
-        this.rotulobr = "Nervoso";
-        this.rotuloen = "Nervous";
+        this.rotulobr = "Linfático";
+        this.rotuloen = "Lymphatic";
     }
 
     public virtual void OnGUI()
