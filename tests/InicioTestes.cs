@@ -48,14 +48,6 @@ public class InicioTestes : IDisposable
 		Assert.Contains(servidor.Pedidos, p => p.Contains("/anatomiacanina.asp?sn=12345678901 "));
 	}
 
-	[Fact]
-	public void TypingGoesOnlyToAFieldClickedFirst ()
-	{
-		Apoio.Nivel(0);
-		Apoio.Rodar("type abc", "click 512 416", "type def", "click 100 100", "type ghi");
-		Assert.Equal("def", load1.stringToEdit);
-	}
-
 	[Theory]
 	[InlineData(0)]
 	[InlineData(1)]

@@ -168,6 +168,7 @@ public class SistemasTestes
 	{
 		Apoio.Rodar("press Nervoso");
 		Assert.True(Apoio.NaTela("Aguarde | Wait"));
+		Materiais("xray", "pele");
 		Apoio.Rodar("wait 6");
 		Mostrados(true, "cérebro", "cerebelo", "olho", "nervo isquiático", "tronco encefálico");
 		Materiais("cerebro", "cérebro");
@@ -189,6 +190,7 @@ public class SistemasTestes
 	{
 		Apoio.Rodar("press Digestório");
 		Mostrados(true, "estômago", "intestino delgado", "língua", "fígado", "baço", "pâncreas");
+		Materiais("xray", "pele");
 		Materiais("figado", "fígado");
 		Apoio.Rodar("press Digestório");
 		Materiais("xray", "estômago", "língua", "fígado", "baço", "pâncreas");
@@ -204,6 +206,7 @@ public class SistemasTestes
 	{
 		Apoio.Rodar("press Reprodutor");
 		Mostrados(true, "testículo", "rim direito", "ducto deferente", "pênis", "bexiga urinária", "ureter", "próstata", "vagina");
+		Materiais("xray", "pele");
 		Apoio.Rodar("press Reprodutor");
 		Materiais("xray", "pênis", "rim direito", "rim esquerdo", "testículo", "próstata");
 		Materiais("bexiga", "bexiga urinária");
@@ -239,18 +242,19 @@ public class SistemasTestes
 	/// system's button pressed: some hand the click to the other systems.
 	/// </summary>
 	[Theory]
-	[InlineData("Respiratório", "pulmão direito", "pulmao", true)]
-	[InlineData("Digestório", "estômago", "digestivo", true)]
-	[InlineData("Linfático", "linfonodos axilares", "noduloslinfaticos", true)]
-	[InlineData("Nervoso", "cérebro", "cerebro", false)]
-	public void WhileTheSkinIsShownAClickMayHandOff (string botao, string parte, string material, bool entrega)
+	[InlineData("Respiratório", "pulmão direito", "pulmao", "xray", "xray")]
+	[InlineData("Digestório", "estômago", "digestivo", "xray", "xray")]
+	[InlineData("Linfático", "linfonodos axilares", "noduloslinfaticos", "xray", "xray")]
+	[InlineData("Muscular", "peitoral maior", "musculo1", "xray", "osso")]
+	[InlineData("Nervoso", "cérebro", "cerebro", "pele", "osso")]
+	public void WhileTheSkinIsShownAClickMayHandOff (string botao, string parte, string material, string pele, string ossos)
 	{
 		Apoio.Rodar("press " + botao, "wait 6");
 		while (botaoPele.btnPele != 2) Apoio.Rodar("press Pele");
 		Apoio.Rodar("press " + botao);
 		Materiais(material, parte);
-		Materiais(entrega ? "xray" : "pele", "pele");
-		Materiais(entrega ? "xray" : "osso", "crânio");
+		Materiais(pele, "pele");
+		Materiais(ossos, "crânio");
 	}
 
 	[Theory]
