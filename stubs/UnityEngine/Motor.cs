@@ -71,7 +71,7 @@ namespace UnityEngine
 			List<MonoBehaviour> scripts = objetos.SelectMany(g => g.componentes).OfType<MonoBehaviour>().ToList();
 			foreach (MonoBehaviour b in scripts.Where(s => !s.iniciado && Vivo(s))) {
 				b.iniciado = true;
-				IEnumerator inicio = Invocar(b, "Start", null) as IEnumerator;
+				IEnumerator inicio = Invocar(b, Metodo(b.GetType(), "Start"), null) as IEnumerator;
 				if (inicio != null) b.StartCoroutine(inicio);
 			}
 			RaycastHit alvo;
@@ -108,7 +108,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in scripts.Where(s => s.iniciado && Vivo(s))) Chamar(b, metodo, null);
 		}
 
-		static bool Vivo (MonoBehaviour b) { return b.enabled && b.gameObject.ativoNaHierarquia && objetos.Contains(b.gameObject); }
+		static bool Vivo (MonoBehaviour b) { return b.enabled && !b.destruido && !b.gameObject.destruido && b.gameObject.ativoNaHierarquia; }
 
 		/// <summary>One step of a coroutine; false when it has ended.</summary>
 		internal static bool Avancar (Rotina r)
@@ -136,14 +136,14 @@ namespace UnityEngine
 		/// when the script has none. An exception is printed and the caller goes on.</summary>
 		internal static bool Chamar (MonoBehaviour b, string metodo, object valor)
 		{
-			if (Metodo(b.GetType(), metodo) == null) return false;
-			Invocar(b, metodo, valor);
+			MethodInfo m = Metodo(b.GetType(), metodo);
+			if (m == null) return false;
+			Invocar(b, m, valor);
 			return true;
 		}
 
-		static object Invocar (MonoBehaviour b, string metodo, object valor)
+		static object Invocar (MonoBehaviour b, MethodInfo m, object valor)
 		{
-			MethodInfo m = Metodo(b.GetType(), metodo);
 			if (m == null) return null;
 			ParameterInfo[] p = m.GetParameters();
 			if (p.Length == 1 && valor != null && !p[0].ParameterType.IsInstanceOfType(valor)) valor = Convert.ChangeType(valor, p[0].ParameterType);
@@ -152,7 +152,7 @@ namespace UnityEngine
 				return m.Invoke(b, p.Length == 0 ? null : new[] { valor });
 			}
 			catch (TargetInvocationException e) {
-				Erro(e.InnerException, b, metodo);
+				Erro(e.InnerException, b, m.Name);
 				return null;
 			}
 		}
