@@ -73,6 +73,7 @@ public class TarefasTestes
 		Assert.False(Apoio.NaTela("pan_up"));
 		Apoio.Rodar("press pulmão esquerdo");
 		Assert.Equal("pulmao (Instance)", Apoio.Material("pulmão esquerdo"));
+		Assert.True(Apoio.Visivel("pulmão esquerdo"));
 		Assert.Equal("xray", Apoio.Material("pulmão direito"));
 		Assert.Equal("xray", Apoio.Material("crânio"));
 		Assert.Equal("xray", Apoio.Material("pele"));
