@@ -45,6 +45,12 @@ public static partial class Niveis
 		aviso.Line2Br = "No atlas, o botão ? abre a ajuda.";
 		aviso.Line1Us = "Choose the language with the flags.";
 		aviso.Line2Us = "In the atlas, the ? button opens the help.";
+		aviso.Line1Sp = "Elija el idioma con las banderas.";
+		aviso.Line2Sp = "En el atlas, el botón ? abre la ayuda.";
+		aviso.Line1Fr = "Choisissez la langue avec les drapeaux.";
+		aviso.Line2Fr = "Dans l'atlas, le bouton ? ouvre l'aide.";
+		aviso.Line1Jp = "旗で言語を選んでください。";
+		aviso.Line2Jp = "アトラスでは、? ボタンでヘルプが開きます。";
 		EnviarMain();
 	}
 

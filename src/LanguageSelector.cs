@@ -43,6 +43,7 @@ public int runonce;
 	public void Start (){
 	
 		if (runonce == 1) {
+			line = PlayerPrefs.GetString("line");
 			if (line == "us") idioma = "us";
 			if (line == "br") idioma = "br";
 			if (line == "sp") idioma = "sp";
@@ -59,8 +60,13 @@ public int runonce;
 		// screen x is 390.
 		GUI.skin = myskin;
 //aviso help
-		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+50, 500, 25), Line1Us);
-		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+90, 500, 25), Line2Us);
+		string line1 = Line1Us, line2 = Line2Us;
+		if (idioma == "br" || idioma == "la-br") { line1 = Line1Br; line2 = Line2Br; }
+		if (idioma == "sp") { line1 = Line1Sp; line2 = Line2Sp; }
+		if (idioma == "fr") { line1 = Line1Fr; line2 = Line2Fr; }
+		if (idioma == "jp") { line1 = Line1Jp; line2 = Line2Jp; }
+		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+50, 500, 25), line1);
+		GUI.Label (new Rect (Screen.width/2-250, Screen.height/2+90, 500, 25), line2);
 	}
 	public void Main (){}
 }

@@ -110,7 +110,7 @@ public Material xray;
 				estados2 [i].collider.enabled = false;
 			}
 			for (int i = 0, s = estados3.Length; i < s; i++) {
-				estados3 [i].renderer.material = xrayart;
+				estados3 [i].renderer.material = xray;
 				estados3 [i].collider.enabled = false;
 			}
 			if (searchV2.realtag == "venoso")

@@ -69,8 +69,8 @@ public class botaoMaleFemale : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Main only looks up the two bodies by tag and parks the female one, so the male body is shown
-    /// at start, matching macho = 1.
+    /// Main looks up the two bodies by tag, parks the female one and sets macho to 1, so the male
+    /// body is shown at start, as the button's state says.
     /// </summary>
     public virtual void Main()
     {
@@ -79,5 +79,6 @@ public class botaoMaleFemale : UnityEngine.MonoBehaviour
         male = ((UnityEngine.GameObject)(UnityEngine.GameObject.FindWithTag("male")));
         female = ((UnityEngine.GameObject)(UnityEngine.GameObject.FindWithTag("female")));
         female.transform.position = new UnityEngine.Vector3(0, -20, 0);
+        macho = 1;
     }
 }

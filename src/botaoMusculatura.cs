@@ -248,6 +248,28 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
                             }
                         }
                     }
+                    // After a search the two other layers are in x-ray, not hidden, so they are
+                    // hidden too.
+                    {
+                        UnityEngine.GameObject[] _30 = ((UnityEngine.GameObject[])(estados));
+                        for (int _31 = 0; (_31 < _30.Length); ++_31)
+                        {
+                            UnityEngine.GameObject u = (UnityEngine.GameObject)_30[_31];
+                            {
+                                u.renderer.enabled = false;
+                            }
+                        }
+                    }
+                    {
+                        UnityEngine.GameObject[] _32 = ((UnityEngine.GameObject[])(estados2));
+                        for (int _33 = 0; (_33 < _32.Length); ++_33)
+                        {
+                            UnityEngine.GameObject u = (UnityEngine.GameObject)_32[_33];
+                            {
+                                u.renderer.enabled = false;
+                            }
+                        }
+                    }
                     btnMuscles = 1;
                 }
             }
@@ -316,7 +338,7 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
             }
             search = 0;
             // State 2 matches what the loops leave behind: every layer is x-ray, and the next
-            // click hides musculo3.
+            // click hides them all.
             btnMuscles = 2;
         }
         // search 2 hides every muscle layer and disables its colliders; state 1 makes the next

@@ -136,8 +136,8 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (340 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (" : " + rotulo)))
                 {
-                    // estados5 is refreshed here but not hidden. The cerebelo2 group was already
-                    // hidden, along with its colliders, on the 3 to 2 step.
+                    // estados5 is hidden too: a search leaves the cerebelo2 group in x-ray here,
+                    // not hidden as the 3 to 2 step does.
                     estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("cerebro")));
                     estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("cerebelo")));
                     estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("olho")));
@@ -178,6 +178,16 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                         for (int _7 = 0; (_7 < _6.Length); ++_7)
                         {
                             UnityEngine.GameObject u = (UnityEngine.GameObject)_6[_7];
+                            {
+                                u.renderer.enabled = false;
+                            }
+                        }
+                    }
+                    {
+                        UnityEngine.GameObject[] _48 = ((UnityEngine.GameObject[])(estados5));
+                        for (int _49 = 0; (_49 < _48.Length); ++_49)
+                        {
+                            UnityEngine.GameObject u = (UnityEngine.GameObject)_48[_49];
                             {
                                 u.renderer.enabled = false;
                             }

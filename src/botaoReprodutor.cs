@@ -75,6 +75,14 @@ public class botaoReprodutor : MonoBehaviour {
 			reprodutor = 1; myVariable = 0;
 		}
 		
+		// Organs hidden by deactivating them are turned back on before a search's tag lookups,
+		// which skip inactive objects, so the arrays keep them.
+		if ( search == 1 || search == 2 ) {
+			foreach ( GameObject g in estados ) g.active=true;
+			foreach ( GameObject g in estados2 ) g.active=true;
+			foreach ( GameObject g in estados3 ) g.active=true;
+		}
+
 		if ( search == 1 ) 
 		{
 			estados = GameObject.FindGameObjectsWithTag ( "testiculos" ); 
@@ -90,7 +98,7 @@ public class botaoReprodutor : MonoBehaviour {
 			if ( searchV2.realtag == "estranho" ) searchV2.target.renderer.material = mat2;
 			if ( searchV2.realtag == "dutoeferente" ) searchV2.target.renderer.material = mat3;
 			// myVariable becomes 0, so the next click hides the parts.
-			search = 0; myVariable = 0;
+			search = 0; myVariable = 0; reprodutor = 1;
 		}
 		
 		if ( search == 2 ) 
@@ -106,7 +114,7 @@ public class botaoReprodutor : MonoBehaviour {
 			while ( i9 < estados3.Length ) { estados3[i9].renderer.material=xray; estados3[i9].collider.enabled=false; i9++; }
 			// search 2 only ghosts these organs here, but myVariable becomes 1, so the next click
 			// restores them in full.
-			search = 0; myVariable = 1;
+			search = 0; myVariable = 1; reprodutor = 1;
 		}
 	}
 	

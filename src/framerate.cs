@@ -39,12 +39,11 @@ public class framerate : MonoBehaviour
 			
 			// Truncated, not rounded: 59.9 becomes 59.
 			framerate2 = (int)(accum/frames);
+			eu = accum/frames;
 	
 			timeleft = updateInterval;
 			accum = 0.0f;
 			frames = 0;
-			// Runs after the reset, so this is 0/0 and eu is always NaN.
-			eu = accum/frames;
 			}
 		}
 	

@@ -28,7 +28,7 @@ public void OnGUI () {
     GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
     GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textus);
     }
-    if (gameObject.tag == "select" && idioma.ew == "la") {
+    if (gameObject.tag == "select" && (idioma.ew == "la-br" || idioma.ew == "la-us")) {
     GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
     GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textla);
     }

@@ -39,6 +39,13 @@ public class legendav4 : MonoBehaviour {
 	
 	if (idioma.ew == "fr") {
 	text = textfr; }
+	
+	// Latin searches the Portuguese or English names, as mysearchV2 does.
+	if (idioma.ew == "la-br") {
+	text = textbr; }
+	
+	if (idioma.ew == "la-us") {
+	text = textus; }
 	}
 	
 	public void voltacor (int algo) {

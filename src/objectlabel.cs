@@ -10,7 +10,7 @@ public Vector3 offset = Vector3.up;
 private Vector3 thisTransform;
 
 public void LateUpdate () {
-    thisTransform = Camera.main.WorldToViewportPoint(target.position);
+    thisTransform = Camera.main.WorldToViewportPoint(target.position + offset);
 }
 
 public void OnGUI () {

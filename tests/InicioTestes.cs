@@ -36,6 +36,8 @@ public class InicioTestes : IDisposable
 		Assert.True(Apoio.NaTela("Digite seu número de série  / Insert your serial number"));
 		Assert.True(Apoio.NaTela("Choose the language with the flags."));
 		Assert.True(Apoio.NaTela("In the atlas, the ? button opens the help."));
+		Apoio.Nivel(0, "fr");
+		Assert.True(Apoio.NaTela("Choisissez la langue avec les drapeaux."));
 	}
 
 	[Fact]

@@ -84,6 +84,8 @@ public class SistemasTestes
 		Apoio.Rodar("press Muscular");
 		Mostrados(false, "transverso do abdome");
 		Assert.Equal(1, botaoMusculatura.btnMuscles);
+		Apoio.Rodar(Apoio.Clique("TextField"), "type deltoide", "press deltoide", "click 292 384", "press Muscular");
+		Mostrados(false, "peitoral maior", "deltoide", "reto do abdome", "transverso do abdome");
 	}
 
 	[Fact]
@@ -183,6 +185,8 @@ public class SistemasTestes
 		Apoio.Rodar("press Nervoso", "wait 6");
 		Mostrados(true, "cérebro", "cerebelo", "olho", "nervo isquiático", "tronco encefálico");
 		Materiais("olho", "olho");
+		Apoio.Rodar(Apoio.Clique("TextField"), "type olho", "press olho", "click 292 384", "press Nervoso");
+		Mostrados(false, "cérebro", "olho", "tronco encefálico");
 	}
 
 	[Fact]

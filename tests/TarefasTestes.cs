@@ -123,14 +123,18 @@ public class TarefasTestes
 	}
 
 	[Theory]
-	[InlineData("br", "la-br")]
-	[InlineData("us", "la-us")]
-	public void LatinKeepsTheLanguageOfTheSearch (string antes, string depois)
+	[InlineData("br", "la-br", "crânio")]
+	[InlineData("us", "la-us", "skull")]
+	public void LatinKeepsTheLanguageOfTheSearch (string antes, string depois, string osso)
 	{
 		idioma.ew = antes;
 		Apoio.Rodar("wait 1", "press flag_" + antes, "press flag_la");
 		Assert.Equal(depois, idioma.ew);
 		Assert.Equal(depois, PlayerPrefs.GetString("line"));
+		Apoio.Nivel(2, depois);
+		Apoio.Rodar("wait 1", "click " + Apoio.Ponto("crânio"));
+		Assert.True(Apoio.NaTela(osso));
+		Assert.True(Apoio.NaTela("marcador"));
 	}
 
 	[Fact]
@@ -280,10 +284,11 @@ public class TarefasTestes
 	}
 
 	[Fact]
-	public void StructureLabelIsDrawnAtItsTarget ()
+	public void StructureLabelIsDrawnAboveItsTarget ()
 	{
 		Rect r = Apoio.Controle("estrutura").rect;
-		Assert.Equal(Apoio.Ponto("estômago"), string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0} {1:0}", r.x, r.y));
+		Vector3 v = Camera.main.WorldToViewportPoint(Apoio.Objeto("estômago").transform.position + Vector3.up);
+		Assert.Equal(new Vector2(v.x * Screen.width, Screen.height - v.y * Screen.height), new Vector2(r.x, r.y));
 	}
 
 	[Fact]
