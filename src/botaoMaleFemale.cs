@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
-using Boo.Lang.Runtime.DynamicDispatching;
 /// <summary>
 /// One button toggles which body is shown by swapping the two models between the origin and a
 /// parking spot below it.
@@ -76,8 +74,8 @@ public class botaoMaleFemale : UnityEngine.MonoBehaviour
     {
         // FindWithTag returns null if no object has the tag, and the position write below would
         // then throw.
-        male = ((UnityEngine.GameObject)(UnityEngine.GameObject.FindWithTag("male")));
-        female = ((UnityEngine.GameObject)(UnityEngine.GameObject.FindWithTag("female")));
+        male = UnityEngine.GameObject.FindWithTag("male");
+        female = UnityEngine.GameObject.FindWithTag("female");
         female.transform.position = new UnityEngine.Vector3(0, -20, 0);
         macho = 1;
     }

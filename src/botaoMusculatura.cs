@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Boo.Lang.Runtime;
-using Boo.Lang.Runtime.DynamicDispatching;
 /// <summary>
 /// Muscle layer button. It steps through the musculo1, musculo2 and musculo3 layers, turning each
 /// to x-ray and then hiding it, and then restores all three.
@@ -62,32 +59,32 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
         UnityEngine.GUI.skin = botaoPele.myskin;
         // These tests are independent ifs, so the last matching code wins. An unmatched code
         // leaves rotulo unchanged from the previous frame.
-        if (RuntimeServices.EqualityOperator(idioma.ew, "br"))
+        if (idioma.ew == "br")
         {
             rotulo = rotulobr;
         }
-        if (RuntimeServices.EqualityOperator(idioma.ew, "us"))
+        if (idioma.ew == "us")
         {
             rotulo = rotuloen;
         }
-        if (RuntimeServices.EqualityOperator(idioma.ew, "sp"))
+        if (idioma.ew == "sp")
         {
             rotulo = rotulosp;
         }
         // Both "la-br" and "la-us" use the same label, rotulola.
-        if (RuntimeServices.EqualityOperator(idioma.ew, "la-br"))
+        if (idioma.ew == "la-br")
         {
             rotulo = rotulola;
         }
-        if (RuntimeServices.EqualityOperator(idioma.ew, "la-us"))
+        if (idioma.ew == "la-us")
         {
             rotulo = rotulola;
         }
-        if (RuntimeServices.EqualityOperator(idioma.ew, "fr"))
+        if (idioma.ew == "fr")
         {
             rotulo = rotulofr;
         }
-        if (RuntimeServices.EqualityOperator(idioma.ew, "jp"))
+        if (idioma.ew == "jp")
         {
             rotulo = rotulojp;
         }
@@ -95,18 +92,6 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
         {
             UnityEngine.GUI.TextArea(new UnityEngine.Rect(((UnityEngine.Screen.width * 0.5f) + (10 * onScreenControl.dsm)), ((UnityEngine.Screen.height * 0.5f) - 5), (100 * onScreenControl.dsm), (22 * onScreenControl.dsm)), "Aguarde | Wait");
         }
-        UnityEngine.GameObject ua;
-        UnityEngine.GameObject ub;
-        UnityEngine.GameObject uc;
-        UnityEngine.GameObject ud;
-        UnityEngine.GameObject ue;
-        UnityEngine.GameObject uf;
-        UnityEngine.GameObject ug;
-        UnityEngine.GameObject uh;
-        UnityEngine.GameObject ui;
-        UnityEngine.GameObject uj;
-        UnityEngine.GameObject uk;
-        UnityEngine.GameObject ul;
         // The state checks are not else-if chained. A click that lowers btnMuscles makes the next
         // check pass in the same OnGUI call, so the next button is also drawn in that pass.
         if (onScreenControl.showControls == 1)
@@ -123,21 +108,15 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                        estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                        estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                        estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                        estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                        estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                        // x-ray layers also lose their colliders, so raycasts pass through to
+                        // the layers below.
+                        foreach (UnityEngine.GameObject u in estados)
                         {
-                            // x-ray layers also lose their colliders, so raycasts pass through to
-                            // the layers below.
-                            UnityEngine.GameObject[] _0 = ((UnityEngine.GameObject[])(estados));
-                            for (int _1 = 0; (_1 < _0.Length); ++_1)
-                            {
-                                UnityEngine.GameObject u = (UnityEngine.GameObject)_0[_1];
-                                {
-                                    u.renderer.material = xray;
-                                    u.collider.enabled = false;
-                                }
-                            }
+                            u.renderer.material = xray;
+                            u.collider.enabled = false;
                         }
                         btnMuscles = 6;
                     }
@@ -149,21 +128,15 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
                 {
                     // The three tag lookups are redone on every click so the arrays reflect the
                     // current scene; only one of the three arrays is used per step.
-                    estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                    estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                    estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                    estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                    estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                    estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                    foreach (UnityEngine.GameObject u in estados)
                     {
-                        UnityEngine.GameObject[] _2 = ((UnityEngine.GameObject[])(estados));
-                        for (int _3 = 0; (_3 < _2.Length); ++_3)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_2[_3];
-                            {
-                                u.renderer.enabled = false;
-                                // Set inside the loop, so if no object has tag musculo1 the state
-                                // stays at 6 and the button does not advance.
-                                btnMuscles = 5;
-                            }
-                        }
+                        u.renderer.enabled = false;
+                        // Set inside the loop, so if no object has tag musculo1 the state
+                        // stays at 6 and the button does not advance.
+                        btnMuscles = 5;
                     }
                 }
             }
@@ -171,19 +144,13 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (100 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (":::: " + rotulo)))
                 {
-                    estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                    estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                    estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                    estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                    estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                    estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                    foreach (UnityEngine.GameObject u in estados2)
                     {
-                        UnityEngine.GameObject[] _4 = ((UnityEngine.GameObject[])(estados2));
-                        for (int _5 = 0; (_5 < _4.Length); ++_5)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_4[_5];
-                            {
-                                u.renderer.material = xray;
-                                u.collider.enabled = false;
-                            }
-                        }
+                        u.renderer.material = xray;
+                        u.collider.enabled = false;
                     }
                     // Unlike the 6 to 5 step, this state change happens even when estados2 is
                     // empty.
@@ -194,18 +161,12 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (100 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), ("::: " + rotulo)))
                 {
-                    estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                    estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                    estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                    estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                    estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                    estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                    foreach (UnityEngine.GameObject u in estados2)
                     {
-                        UnityEngine.GameObject[] _6 = ((UnityEngine.GameObject[])(estados2));
-                        for (int _7 = 0; (_7 < _6.Length); ++_7)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_6[_7];
-                            {
-                                u.renderer.enabled = false;
-                            }
-                        }
+                        u.renderer.enabled = false;
                     }
                     btnMuscles = 3;
                 }
@@ -214,19 +175,13 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (100 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (":: " + rotulo)))
                 {
-                    estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                    estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                    estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                    estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                    estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                    estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                    foreach (UnityEngine.GameObject u in estados3)
                     {
-                        UnityEngine.GameObject[] _8 = ((UnityEngine.GameObject[])(estados3));
-                        for (int _9 = 0; (_9 < _8.Length); ++_9)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_8[_9];
-                            {
-                                u.renderer.material = xray;
-                                u.collider.enabled = false;
-                            }
-                        }
+                        u.renderer.material = xray;
+                        u.collider.enabled = false;
                     }
                     btnMuscles = 2;
                 }
@@ -235,40 +190,22 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (100 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (" : " + rotulo)))
                 {
-                    estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-                    estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-                    estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+                    estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+                    estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+                    estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+                    foreach (UnityEngine.GameObject u in estados3)
                     {
-                        UnityEngine.GameObject[] _10 = ((UnityEngine.GameObject[])(estados3));
-                        for (int _11 = 0; (_11 < _10.Length); ++_11)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_10[_11];
-                            {
-                                u.renderer.enabled = false;
-                            }
-                        }
+                        u.renderer.enabled = false;
                     }
                     // After a search the two other layers are in x-ray, not hidden, so they are
                     // hidden too.
+                    foreach (UnityEngine.GameObject u in estados)
                     {
-                        UnityEngine.GameObject[] _30 = ((UnityEngine.GameObject[])(estados));
-                        for (int _31 = 0; (_31 < _30.Length); ++_31)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_30[_31];
-                            {
-                                u.renderer.enabled = false;
-                            }
-                        }
+                        u.renderer.enabled = false;
                     }
+                    foreach (UnityEngine.GameObject u in estados2)
                     {
-                        UnityEngine.GameObject[] _32 = ((UnityEngine.GameObject[])(estados2));
-                        for (int _33 = 0; (_33 < _32.Length); ++_33)
-                        {
-                            UnityEngine.GameObject u = (UnityEngine.GameObject)_32[_33];
-                            {
-                                u.renderer.enabled = false;
-                            }
-                        }
+                        u.renderer.enabled = false;
                     }
                     btnMuscles = 1;
                 }
@@ -291,48 +228,30 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
         // visible. If the selected target carries a muscle tag it alone gets the normal material.
         if (search == 1)
         {
-            estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-            estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-            estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+            estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+            estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+            estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+            foreach (UnityEngine.GameObject u in estados)
             {
-                UnityEngine.GameObject[] _12 = ((UnityEngine.GameObject[])(estados));
-                for (int _13 = 0; (_13 < _12.Length); ++_13)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_12[_13];
-                    {
-                        u.renderer.material = xray;
-                        u.collider.enabled = false;
-                        u.renderer.enabled = true;
-                    }
-                }
+                u.renderer.material = xray;
+                u.collider.enabled = false;
+                u.renderer.enabled = true;
             }
+            foreach (UnityEngine.GameObject u in estados2)
             {
-                UnityEngine.GameObject[] _14 = ((UnityEngine.GameObject[])(estados2));
-                for (int _15 = 0; (_15 < _14.Length); ++_15)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_14[_15];
-                    {
-                        u.renderer.material = xray;
-                        u.collider.enabled = false;
-                        u.renderer.enabled = true;
-                    }
-                }
+                u.renderer.material = xray;
+                u.collider.enabled = false;
+                u.renderer.enabled = true;
             }
+            foreach (UnityEngine.GameObject u in estados3)
             {
-                UnityEngine.GameObject[] _16 = ((UnityEngine.GameObject[])(estados3));
-                for (int _17 = 0; (_17 < _16.Length); ++_17)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_16[_17];
-                    {
-                        u.renderer.material = xray;
-                        u.collider.enabled = false;
-                        u.renderer.enabled = true;
-                    }
-                }
+                u.renderer.material = xray;
+                u.collider.enabled = false;
+                u.renderer.enabled = true;
             }
             // searchV2.target is only dereferenced when realtag matches a muscle tag, so a
             // non-muscle selection leaves the target untouched.
-            if ((RuntimeServices.EqualityOperator(searchV2.realtag, "musculo1") || (RuntimeServices.EqualityOperator(searchV2.realtag, "musculo2") || RuntimeServices.EqualityOperator(searchV2.realtag, "musculo3"))))
+            if (searchV2.realtag == "musculo1" || searchV2.realtag == "musculo2" || searchV2.realtag == "musculo3")
             {
                 searchV2.target.renderer.material = mat;
             }
@@ -345,41 +264,23 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
         // click run the restore coroutine.
         if (search == 2)
         {
-            estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-            estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-            estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+            estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+            estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+            estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
+            foreach (UnityEngine.GameObject u in estados)
             {
-                UnityEngine.GameObject[] _18 = ((UnityEngine.GameObject[])(estados));
-                for (int _19 = 0; (_19 < _18.Length); ++_19)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_18[_19];
-                    {
-                        u.renderer.enabled = false;
-                        u.collider.enabled = false;
-                    }
-                }
+                u.renderer.enabled = false;
+                u.collider.enabled = false;
             }
+            foreach (UnityEngine.GameObject u in estados2)
             {
-                UnityEngine.GameObject[] _20 = ((UnityEngine.GameObject[])(estados2));
-                for (int _21 = 0; (_21 < _20.Length); ++_21)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_20[_21];
-                    {
-                        u.renderer.enabled = false;
-                        u.collider.enabled = false;
-                    }
-                }
+                u.renderer.enabled = false;
+                u.collider.enabled = false;
             }
+            foreach (UnityEngine.GameObject u in estados3)
             {
-                UnityEngine.GameObject[] _22 = ((UnityEngine.GameObject[])(estados3));
-                for (int _23 = 0; (_23 < _22.Length); ++_23)
-                {
-                    UnityEngine.GameObject u = (UnityEngine.GameObject)_22[_23];
-                    {
-                        u.renderer.enabled = false;
-                        u.collider.enabled = false;
-                    }
-                }
+                u.renderer.enabled = false;
+                u.collider.enabled = false;
             }
             search = 0;
             btnMuscles = 1;
@@ -392,53 +293,35 @@ public class botaoMusculatura : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Muscles()
     {
-        estados = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo1")));
-        estados2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo2")));
-        estados3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("musculo3")));
+        estados = UnityEngine.GameObject.FindGameObjectsWithTag("musculo1");
+        estados2 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo2");
+        estados3 = UnityEngine.GameObject.FindGameObjectsWithTag("musculo3");
         aguarde = 1;
         // The yield before any work lets the frame with aguarde = 1 reach OnGUI before the first
         // layer is processed.
         yield return null;
+        foreach (UnityEngine.GameObject u in estados3)
         {
-            UnityEngine.GameObject[] _24 = ((UnityEngine.GameObject[])(estados3));
-            for (int _25 = 0; (_25 < _24.Length); ++_25)
-            {
-                UnityEngine.GameObject u = (UnityEngine.GameObject)_24[_25];
-                {
-                    u.renderer.enabled = true;
-                    u.renderer.material = mat;
-                    u.collider.enabled = true;
-                }
-            }
+            u.renderer.enabled = true;
+            u.renderer.material = mat;
+            u.collider.enabled = true;
         }
         yield return null;
+        foreach (UnityEngine.GameObject u in estados2)
         {
-            UnityEngine.GameObject[] _26 = ((UnityEngine.GameObject[])(estados2));
-            for (int _27 = 0; (_27 < _26.Length); ++_27)
-            {
-                UnityEngine.GameObject u = (UnityEngine.GameObject)_26[_27];
-                {
-                    u.renderer.enabled = true;
-                    u.renderer.material = mat;
-                    u.collider.enabled = true;
-                }
-            }
+            u.renderer.enabled = true;
+            u.renderer.material = mat;
+            u.collider.enabled = true;
         }
         yield return null;
+        foreach (UnityEngine.GameObject u in estados)
         {
-            UnityEngine.GameObject[] _28 = ((UnityEngine.GameObject[])(estados));
-            for (int _29 = 0; (_29 < _28.Length); ++_29)
-            {
-                UnityEngine.GameObject u = (UnityEngine.GameObject)_28[_29];
-                {
-                    u.renderer.enabled = true;
-                    u.renderer.material = mat;
-                    u.collider.enabled = true;
-                    // Set inside the loop, so if no musculo1 objects exist btnMuscles is never
-                    // reset to 7 by this coroutine.
-                    btnMuscles = 7;
-                }
-            }
+            u.renderer.enabled = true;
+            u.renderer.material = mat;
+            u.collider.enabled = true;
+            // Set inside the loop, so if no musculo1 objects exist btnMuscles is never
+            // reset to 7 by this coroutine.
+            btnMuscles = 7;
         }
         yield return null;
         // The final yield keeps the notice up for one more frame after the last layer is restored.
