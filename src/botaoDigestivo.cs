@@ -2,11 +2,11 @@ using UnityEngine;
 
 /// <summary>
 /// Same three-state cycle as botaoCirculacao, over tags digestivo, lingua, figado, baco and
-/// pancreas, with myVariable as the state: 2 shown, 0 x-ray, 1 hidden. It starts at 2.
+/// pancreas, with btnDigestivo as the state: 2 shown, 0 x-ray, 1 hidden. It starts at 2.
 /// </summary>
 [System.Serializable]
 public class botaoDigestivo : MonoBehaviour{ 
-private int myVariable;
+private int btnDigestivo;
 /// <summary>
 /// Static, so it is shared by every instance and written by other scripts. Values 1 and 2 are
 /// handled once in the next OnGUI and then reset to 0.
@@ -38,7 +38,7 @@ public Material xray;
 	public string rotulojp;
 
 	public botaoDigestivo (){
-		myVariable = 2;
+		btnDigestivo = 2;
 		rotulobr = "Digestório";
 		rotuloen = "Digestive";
 
@@ -58,7 +58,7 @@ public Material xray;
 		if (onScreenControl.showControls == 1) { 
 			// Button y is 400 * dsy * 1.1, e.g. 440 when dsy is 1, below the circulatory button at
 			// 308.
-			if (myVariable == 0 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), " : " + rotulo)) {
+			if (btnDigestivo == 0 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), " : " + rotulo)) {
 				// The button branches never search by tag. They rely on the arrays filled by Main
 				// or by a search branch.
 				for (int i = 0, s = estados.Length; i < s; i++) {
@@ -76,10 +76,10 @@ public Material xray;
 				for (int i = 0, s = estados5.Length; i < s; i++) {
 					estados5 [i].renderer.enabled = false;
 				}
-				myVariable = 1;
+				btnDigestivo = 1;
 
 			}
-			if (myVariable == 1 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), "   " + rotulo)) {
+			if (btnDigestivo == 1 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), "   " + rotulo)) {
 				
 				// As in botaoCirculacao, showing the system sets botaoPele.search to 1 when
 				// botaoPele.btnPele is 2.
@@ -110,10 +110,10 @@ public Material xray;
 					estados5 [i].renderer.material = pancreasMaterial;
 					estados5 [i].collider.enabled = true;
 				}
-				myVariable = 2;
+				btnDigestivo = 2;
 			}
-			if (myVariable == 2 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), ":: " + rotulo)) {
-				// When botaoPele.btnPele is 2, this click does not x-ray here and myVariable stays
+			if (btnDigestivo == 2 && GUI.Button (new Rect (10, 400 * onScreenControl.dsy*1.1f, 100*onScreenControl.dsm, 60*onScreenControl.dsy), ":: " + rotulo)) {
+				// When botaoPele.btnPele is 2, this click does not x-ray here and btnDigestivo stays
 				// 2. Instead it raises the search flag of the other systems. botaoCirculacao, for
 				// one, then x-rays itself in its next OnGUI.
 				if (botaoPele.btnPele == 2) {
@@ -148,7 +148,7 @@ public Material xray;
 						estados5 [i].renderer.material = xray;
 						estados5 [i].collider.enabled = false;
 					}
-					myVariable = 0;
+					btnDigestivo = 0;
 				}
 			}
 		}
@@ -191,7 +191,7 @@ public Material xray;
 			if (searchV2.realtag == "pancreas")
 				searchV2.target.renderer.material = pancreasMaterial;
 			search = 0;
-			myVariable = 0;
+			btnDigestivo = 0;
 		}
 		// Refetches and hides everything, renderers and colliders alike, so the next click shows
 		// the system again.
@@ -222,7 +222,7 @@ public Material xray;
 				estados5 [i].collider.enabled = false;
 			}
 			search = 0;
-			myVariable = 1;
+			btnDigestivo = 1;
 		}
 	}
     /// <summary>

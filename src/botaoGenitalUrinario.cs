@@ -13,7 +13,7 @@ public class botaoGenitalUrinario : MonoBehaviour
     /// Current state of the cycle. Only the values 0, 1, 2 and 3 are ever assigned, and each value
     /// selects one block in OnGUI.
     /// </summary>
-    private int myVariable;
+    private int btnGenitalUrinario;
 
     [NonSerialized]
     public static int search;
@@ -56,7 +56,7 @@ public class botaoGenitalUrinario : MonoBehaviour
     {
         // The cycle starts in state 3, where the organs keep the materials they load with, so the
         // first click switches to x-ray.
-        this.myVariable = 3;
+        this.btnGenitalUrinario = 3;
         this.rotulobr = "Reprodutor";
         this.rotuloen = "Reproductive";
     }
@@ -95,7 +95,7 @@ public class botaoGenitalUrinario : MonoBehaviour
         {
             // State 0 (label " : ") is the all-x-ray state. A click hides the renderers and moves
             // the cycle to state 1. Colliders are left as the x-ray step set them.
-            if (this.myVariable == 0)
+            if (this.btnGenitalUrinario == 0)
             {
                 args = new object[] { " : ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -150,13 +150,13 @@ public class botaoGenitalUrinario : MonoBehaviour
                     {
                         ((GameObject[]) objArray)[i].renderer.enabled = false;
                     }
-                    this.myVariable = 1;
+                    this.btnGenitalUrinario = 1;
                 }
             }
             // State 1 (label blank) is the hidden state. A click shows every organ again with the
             // material captured in Main and turns its collider back on. It reads the arrays filled
             // by the last state-0 click or search pass.
-            if (this.myVariable == 1)
+            if (this.btnGenitalUrinario == 1)
             {
                 args = new object[] { "   ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -225,13 +225,13 @@ public class botaoGenitalUrinario : MonoBehaviour
                     }
                     // The next state is 3, not 2, so that the following click starts the x-ray
                     // steps.
-                    this.myVariable = 3;
+                    this.btnGenitalUrinario = 3;
                 }
             }
             // State 3 (label "::: ") is fully shown. A click turns four tags into x-ray and
             // disables their colliders, so those organs no longer block picking of the organs left
             // shown.
-            if (this.myVariable == 3)
+            if (this.btnGenitalUrinario == 3)
             {
                 args = new object[] { "::: ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -266,12 +266,12 @@ public class botaoGenitalUrinario : MonoBehaviour
                         ((GameObject[]) objArray)[i].renderer.material = this.xray;
                         ((GameObject[]) objArray)[i].collider.enabled = false;
                     }
-                    this.myVariable = 2;
+                    this.btnGenitalUrinario = 2;
                 }
             }
             // State 2 (label ":: ") is partly x-ray. A click puts the remaining tags into x-ray,
             // which completes the all-x-ray state 0.
-            if (this.myVariable == 2)
+            if (this.btnGenitalUrinario == 2)
             {
                 args = new object[] { ":: ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -312,7 +312,7 @@ public class botaoGenitalUrinario : MonoBehaviour
                         ((GameObject[]) objArray)[i].renderer.material = this.xray;
                         ((GameObject[]) objArray)[i].collider.enabled = false;
                     }
-                    this.myVariable = 0;
+                    this.btnGenitalUrinario = 0;
                 }
             }
         }
@@ -413,7 +413,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             }
             search = 0;
             // The cycle continues from the all-x-ray state, so the next click hides the organs.
-            this.myVariable = 0;
+            this.btnGenitalUrinario = 0;
         }
         // Hide command: renderers and colliders are both turned off. The cycle is set to state 1,
         // so the next click shows everything again.
@@ -476,7 +476,7 @@ public class botaoGenitalUrinario : MonoBehaviour
                 ((GameObject[]) objArray)[i].collider.enabled = false;
             }
             search = 0;
-            this.myVariable = 1;
+            this.btnGenitalUrinario = 1;
         }
     }
 

@@ -8,7 +8,7 @@ using UnityEngine;
 [Serializable]
 public class botaoLinfatico : MonoBehaviour
 {
-    private int myVariable;
+    private int btnLinfatico;
 
     [NonSerialized]
     public static int search;
@@ -28,7 +28,7 @@ public class botaoLinfatico : MonoBehaviour
     public botaoLinfatico()
     {
         // Starts in state 2, the shown state, so the first click switches to x-ray.
-        this.myVariable = 2;
+        this.btnLinfatico = 2;
         this.rotulobr = "Linfático";
         this.rotuloen = "Lymphatic";
     }
@@ -67,7 +67,7 @@ public class botaoLinfatico : MonoBehaviour
         }
         if (onScreenControl.showControls == 1)
         {
-            if (this.myVariable == 0)
+            if (this.btnLinfatico == 0)
             {
                 args = new object[] { " : ", this.rotulo };
                 // Same column as the reproductive button, at y = 520*dsy*1.1. At dsy = 1 that is
@@ -88,10 +88,10 @@ public class botaoLinfatico : MonoBehaviour
                     {
                         ((GameObject[]) objArray)[i].renderer.enabled = false;
                     }
-                    this.myVariable = 1;
+                    this.btnLinfatico = 1;
                 }
             }
-            if (this.myVariable == 1)
+            if (this.btnLinfatico == 1)
             {
                 args = new object[] { "   ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -110,10 +110,10 @@ public class botaoLinfatico : MonoBehaviour
                         ((GameObject[]) objArray)[i].renderer.enabled = true;
                         ((GameObject[]) objArray)[i].renderer.material = this.mat2;
                     }
-                    this.myVariable = 2;
+                    this.btnLinfatico = 2;
                 }
             }
-            if (this.myVariable == 2)
+            if (this.btnLinfatico == 2)
             {
                 args = new object[] { ":: ", this.rotulo };
                 if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
@@ -148,7 +148,7 @@ public class botaoLinfatico : MonoBehaviour
                         {
                             ((GameObject[]) objArray)[i].renderer.material = this.xray;
                         }
-                        this.myVariable = 0;
+                        this.btnLinfatico = 0;
                     }
                 }
             }
@@ -179,7 +179,7 @@ public class botaoLinfatico : MonoBehaviour
                 searchV2.target.renderer.material = this.mat2;
             }
             search = 0;
-            this.myVariable = 0;
+            this.btnLinfatico = 0;
         }
         // Hide pass. The cycle moves to state 1, so the next click shows both tags again.
         if (search == 2)
@@ -198,7 +198,7 @@ public class botaoLinfatico : MonoBehaviour
                 ((GameObject[]) objArray)[i].renderer.enabled = false;
             }
             search = 0;
-            this.myVariable = 1;
+            this.btnLinfatico = 1;
         }
     }
 

@@ -11,7 +11,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
     /// Button state. 3 is all shown; 2 means cerebelo2 is hidden; 0 means the rest are in x-ray; 1
     /// means all are hidden. The constructor starts it at 3.
     /// </summary>
-    private int myVariable;
+    private int btnNervoso;
 
     [NonSerialized()]
     public static int search;
@@ -66,7 +66,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
 
     public botaoNervoso()
     {
-        myVariable = 3;
+        btnNervoso = 3;
         rotulobr = "Nervoso";
         rotuloen = "Nervous";
     }
@@ -110,7 +110,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
         {
             // These states are not else-if chained, so a click that moves to a state tested later
             // can draw that button in the same pass.
-            if (myVariable == 0)
+            if (btnNervoso == 0)
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (340 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (" : " + rotulo)))
                 {
@@ -143,10 +143,10 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                     }
                     // Every group's renderer is now off, but the colliders of the first four
                     // groups were already disabled in the x-ray step.
-                    myVariable = 1;
+                    btnNervoso = 1;
                 }
             }
-            if (myVariable == 1)
+            if (btnNervoso == 1)
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (340 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), ("   " + rotulo)))
                 {
@@ -160,10 +160,10 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                     StartCoroutine(nervos());
                     // State jumps to 3 right away while the coroutine is still enabling groups
                     // over the next frames.
-                    myVariable = 3;
+                    btnNervoso = 3;
                 }
             }
-            if (myVariable == 3)
+            if (btnNervoso == 3)
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (340 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), ("::: " + rotulo)))
                 {
@@ -177,11 +177,11 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                             u.renderer.enabled = false;
                             u.collider.enabled = false;
                         }
-                        myVariable = 2;
+                        btnNervoso = 2;
                     }
                 }
             }
-            if (myVariable == 2)
+            if (btnNervoso == 2)
             {
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, (340 * onScreenControl.dsy * 1.1f), (100 * onScreenControl.dsm), (60 * onScreenControl.dsy)), (":: " + rotulo)))
                 {
@@ -210,7 +210,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                         u.renderer.material = xray;
                         u.collider.enabled = false;
                     }
-                    myVariable = 0;
+                    btnNervoso = 0;
                 }
             }
         }
@@ -272,7 +272,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
             search = 0;
             // State 0 means the next click hides the groups, matching the x-ray state just
             // applied.
-            myVariable = 0;
+            btnNervoso = 0;
         }
         // search 2 hides every group and disables its colliders; state 1 makes the next click run
         // the restore coroutine.
@@ -309,7 +309,7 @@ public class botaoNervoso : UnityEngine.MonoBehaviour
                 u.collider.enabled = false;
             }
             search = 0;
-            myVariable = 1;
+            btnNervoso = 1;
         }
     }
 

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Reproductive button. myVariable steps 2 (shown) -&gt; 0 (see-through) -&gt; 1 (hidden) -&gt; 2.
+/// Reproductive button. btnReprodutor steps 2 (shown) -&gt; 0 (see-through) -&gt; 1 (hidden) -&gt; 2.
 /// The static reprodutor mirrors the visible state for other scripts: 2 shown, 1 see-through, 0
 /// hidden.
 /// </summary>
 public class botaoReprodutor : MonoBehaviour {
 
-	private int myVariable = 2;
+	private int btnReprodutor = 2;
 	public static int search;
 	public static int reprodutor = 2;
 	public GameObject[] estados;
@@ -38,7 +38,7 @@ public class botaoReprodutor : MonoBehaviour {
 		
 		// Uses its own myskin and a fixed position of y 520, height 50, not scaled by dsy like the
 		// other buttons.
-		if (myVariable == 0 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), " : " + rotulo)) {
+		if (btnReprodutor == 0 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), " : " + rotulo)) {
 			int i = 0;
 			// Hiding deactivates the whole GameObjects instead of only their renderers, so their
 			// scripts and colliders stop too.
@@ -47,10 +47,10 @@ public class botaoReprodutor : MonoBehaviour {
 			while ( i2 < estados2.Length ) { estados2[i2].active=false; i2++; }
 			int i3 = 0;
 			while ( i3 < estados3.Length ) { estados3[i3].active=false; i3++; }
-			reprodutor = 0; myVariable = 1;
+			reprodutor = 0; btnReprodutor = 1;
 		}
 		
-		if (myVariable == 1 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), "   " + rotulo)) {
+		if (btnReprodutor == 1 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), "   " + rotulo)) {
 			int i4 = 0;
 			// The objects are reactivated before the renderer and collider are touched, because
 			// estados still holds the objects that were deactivated.
@@ -61,18 +61,18 @@ public class botaoReprodutor : MonoBehaviour {
 			while ( i6 < estados3.Length ) { estados3[i6].active=true; estados3[i6].renderer.material=mat3; estados3[i6].collider.enabled=true; i6++; }
 			// Showing the reproductive organs also sets botaoUrinario.componente to 1.
 			botaoUrinario.componente = 1;
-			reprodutor = 2; myVariable = 2;
+			reprodutor = 2; btnReprodutor = 2;
 		}
 
 		// Plain ifs: after a click, the next state's button can also be drawn in the same pass.
-		if (myVariable == 2 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), ":: " + rotulo)) {
+		if (btnReprodutor == 2 && GUI.Button(new Rect(10, (520), (110*onScreenControl.dsx), (50)), ":: " + rotulo)) {
 			int i7 = 0;
 			while ( i7 < estados.Length ) { estados[i7].renderer.material=xray; estados[i7].collider.enabled=false; i7++; }
 			int i8 = 0;
 			while ( i8 < estados2.Length ) { estados2[i8].renderer.material=xray; estados2[i8].collider.enabled=false; i8++; }
 			int i9 = 0;
 			while ( i9 < estados3.Length ) { estados3[i9].renderer.material=xray; estados3[i9].collider.enabled=false; i9++; }
-			reprodutor = 1; myVariable = 0;
+			reprodutor = 1; btnReprodutor = 0;
 		}
 		
 		// Organs hidden by deactivating them are turned back on before a search's tag lookups,
@@ -97,8 +97,8 @@ public class botaoReprodutor : MonoBehaviour {
 			if ( searchV2.realtag == "testiculos" ) searchV2.target.renderer.material = mat;
 			if ( searchV2.realtag == "estranho" ) searchV2.target.renderer.material = mat2;
 			if ( searchV2.realtag == "dutoeferente" ) searchV2.target.renderer.material = mat3;
-			// myVariable becomes 0, so the next click hides the parts.
-			search = 0; myVariable = 0; reprodutor = 1;
+			// btnReprodutor becomes 0, so the next click hides the parts.
+			search = 0; btnReprodutor = 0; reprodutor = 1;
 		}
 		
 		if ( search == 2 ) 
@@ -112,9 +112,9 @@ public class botaoReprodutor : MonoBehaviour {
 			while ( i8 < estados2.Length ) { estados2[i8].renderer.material=xray; estados2[i8].collider.enabled=false; i8++; }
 			int i9 = 0;
 			while ( i9 < estados3.Length ) { estados3[i9].renderer.material=xray; estados3[i9].collider.enabled=false; i9++; }
-			// search 2 only ghosts these organs here, but myVariable becomes 1, so the next click
+			// search 2 only ghosts these organs here, but btnReprodutor becomes 1, so the next click
 			// restores them in full.
-			search = 0; myVariable = 1; reprodutor = 1;
+			search = 0; btnReprodutor = 1; reprodutor = 1;
 		}
 	}
 	

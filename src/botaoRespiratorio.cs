@@ -11,7 +11,7 @@ public class botaoRespiratorio : MonoBehaviour
 	/// State 3 is the start state, so the first click goes to state 2 (lungs and laringe2 to
 	/// x-ray); while botaoPele.btnPele is 2, that click raises search flags instead.
 	/// </summary>
-	int myVariable = 3;
+	int btnRespiratorio = 3;
 	static public int search;
 	
 	public GameObject[] estados;
@@ -88,7 +88,7 @@ public class botaoRespiratorio : MonoBehaviour
 		{
 			
 			//Botões 1
-			if (myVariable == 0)
+			if (btnRespiratorio == 0)
 			{
 				// Re-read here so that objects tagged after startup are included before this state
 				// hides them.
@@ -125,12 +125,12 @@ public class botaoRespiratorio : MonoBehaviour
 						x.renderer.enabled = false;
 					}
 					
-					myVariable = 1;
+					btnRespiratorio = 1;
 				}
 			}
 			// Not an else-if: a click in state 0 sets 1, and this block then draws in the same
 			// pass.
-			if (myVariable == 1)
+			if (btnRespiratorio == 1)
 			{
 				if(GUI.Button (new Rect(10, 220 * onScreenControl.dsy * 1.1f, 100 * onScreenControl.dsm, 60 * onScreenControl.dsy), "   " +rotulo))
 				{
@@ -172,12 +172,12 @@ public class botaoRespiratorio : MonoBehaviour
 						x.collider.enabled = true;
 					}
 					
-					myVariable = 3;
+					btnRespiratorio = 3;
 				}
 			}
 			// Lungs and laringe2 are already x-ray from state 3, so only the other three tags
 			// change here.
-			if (myVariable == 2)
+			if (btnRespiratorio == 2)
 			{
 				estados = GameObject.FindGameObjectsWithTag("pulmao");
 				estados2 = GameObject.FindGameObjectsWithTag("traqueia");
@@ -202,18 +202,18 @@ public class botaoRespiratorio : MonoBehaviour
 						x.collider.enabled = false;
 					}
 					
-					myVariable = 0;
+					btnRespiratorio = 0;
 				}
 			}
 			
 			//BOTÕES 2
-			if (myVariable == 3)
+			if (btnRespiratorio == 3)
 			{	
 				estados = GameObject.FindGameObjectsWithTag("pulmao");
 				estados4 = GameObject.FindGameObjectsWithTag("laringe2");
 				
 				// With the skin in state 2, this click switches every system to x-ray through its
-				// search flag (musculature to 2) and does not advance myVariable.
+				// search flag (musculature to 2) and does not advance btnRespiratorio.
 				if(GUI.Button (new Rect(10, 220 * onScreenControl.dsy * 1.1f, 100 * onScreenControl.dsm, 60 * onScreenControl.dsy), "::: " +rotulo))
 				{
 					if (botaoPele.btnPele == 2)
@@ -240,7 +240,7 @@ public class botaoRespiratorio : MonoBehaviour
 						x.collider.enabled = false;
 					}
 					
-					myVariable = 2;
+					btnRespiratorio = 2;
 					}
 				}
 			}
@@ -313,7 +313,7 @@ public class botaoRespiratorio : MonoBehaviour
 			}
 			
 			search = 0;
-			myVariable = 0;
+			btnRespiratorio = 0;
 			
 		}
 		
@@ -357,7 +357,7 @@ public class botaoRespiratorio : MonoBehaviour
 			}
 			
 			search = 0;
-			myVariable = 1;
+			btnRespiratorio = 1;
 			
 		}
 	

@@ -8,7 +8,7 @@ using UnityEngine;
 public class botaoUrinario : MonoBehaviour
 {
 	
-	int myVariable = 2;
+	int btnUrinario = 2;
 	public int urinario = 2;
 	
 	static public int search;
@@ -77,7 +77,7 @@ public class botaoUrinario : MonoBehaviour
     	}
 			
 			//Botões 1
-			if (myVariable == 0)
+			if (btnUrinario == 0)
 			{
 				// Fixed pixel rect, with only the width scaled.
 				if(GUI.Button (new Rect(10, 460, 110 * onScreenControl.dsx, 50), " : " +rotulo))
@@ -101,10 +101,10 @@ public class botaoUrinario : MonoBehaviour
 					
 					urinario = 0;
 					
-					myVariable = 1;
+					btnUrinario = 1;
 				}
 			}
-			if (myVariable == 1)
+			if (btnUrinario == 1)
 			{
 				if(GUI.Button (new Rect(10, 460, 110 * onScreenControl.dsx, 50), "   " +rotulo))
 				{
@@ -135,10 +135,10 @@ public class botaoUrinario : MonoBehaviour
 					urinario = 2;
 					componente = 1;
 					
-					myVariable = 2;
+					btnUrinario = 2;
 				}
 			}
-			if (myVariable == 2)
+			if (btnUrinario == 2)
 			{
 				
 				if(GUI.Button (new Rect(10, 460, 110 * onScreenControl.dsx, 50), ":: " +rotulo))
@@ -164,7 +164,7 @@ public class botaoUrinario : MonoBehaviour
 					rins.renderer.material = xray;
 					urinario = 1;
 					
-					myVariable = 0;
+					btnUrinario = 0;
 				}
 				
 			}
