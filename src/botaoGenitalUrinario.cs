@@ -67,7 +67,6 @@ public class botaoGenitalUrinario : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        object[] args;
         GUI.skin = botaoPele.myskin;
         // A language code that is not listed leaves rotulo at its previous value. Before any match
         // it keeps the inspector value.
@@ -97,8 +96,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             // the cycle to state 1. Colliders are left as the x-ray step set them.
             if (this.btnGenitalUrinario == 0)
             {
-                args = new object[] { " : ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), " : " + this.rotulo))
                 {
                     // The tag lookups are refreshed here because state 1 reuses these arrays
                     // without looking them up again.
@@ -158,8 +156,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             // by the last state-0 click or search pass.
             if (this.btnGenitalUrinario == 1)
             {
-                args = new object[] { "   ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), "   " + this.rotulo))
                 {
                     // When the skin button is in its state 2, the skin's own search command is
                     // raised as well.
@@ -233,8 +230,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             // shown.
             if (this.btnGenitalUrinario == 3)
             {
-                args = new object[] { "::: ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), "::: " + this.rotulo))
                 {
                     // Only the four tags changed here are looked up again. The other arrays keep
                     // whatever an earlier pass stored in them.
@@ -273,8 +269,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             // which completes the all-x-ray state 0.
             if (this.btnGenitalUrinario == 2)
             {
-                args = new object[] { ":: ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (459f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), ":: " + this.rotulo))
                 {
                     this.estados3 = GameObject.FindGameObjectsWithTag("dutoeferente");
                     this.estados5 = GameObject.FindGameObjectsWithTag("bexiga");

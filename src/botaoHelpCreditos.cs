@@ -66,7 +66,7 @@ public class botaoHelpCreditos : MonoBehaviour
         {
             // The button sits 80*dsm from the right edge. At dsm = 1 on a 1024-pixel-wide screen,
             // that places it at x = 944 with a size of 35x35.
-            if (GUI.Button(new Rect((float) (Screen.width - (80f * onScreenControl.dsm)), 10f, 35f * onScreenControl.dsm, 35f * onScreenControl.dsm), "?"))
+            if (GUI.Button(new Rect(Screen.width - (80f * onScreenControl.dsm), 10f, 35f * onScreenControl.dsm, 35f * onScreenControl.dsm), "?"))
             {
                 helpcreditos = 1;
             }
@@ -75,18 +75,18 @@ public class botaoHelpCreditos : MonoBehaviour
         {
             // The image is centered by offsetting it half of the 700x550 box. It is scaled by dsx
             // and dsy and fitted at an aspect ratio of 1.3.
-            GUI.DrawTexture(new Rect((float) ((Screen.width / 2) - (350f * onScreenControl.dsx)), (float) ((Screen.height / 2) - (300f * onScreenControl.dsy)), 700f * onScreenControl.dsx, 550f * onScreenControl.dsy), this.help, ScaleMode.ScaleToFit, true, 1.3f);
+            GUI.DrawTexture(new Rect((Screen.width / 2) - (350f * onScreenControl.dsx), (Screen.height / 2) - (300f * onScreenControl.dsy), 700f * onScreenControl.dsx, 550f * onScreenControl.dsy), this.help, ScaleMode.ScaleToFit, true, 1.3f);
             // The same "?" button is drawn in the same spot while the panel is open, so it works
             // as a close toggle.
-            if (GUI.Button(new Rect((float) (Screen.width - (80f * onScreenControl.dsm)), 10f, 35f * onScreenControl.dsm, 35f * onScreenControl.dsm), "?"))
+            if (GUI.Button(new Rect(Screen.width - (80f * onScreenControl.dsm), 10f, 35f * onScreenControl.dsm, 35f * onScreenControl.dsm), "?"))
             {
                 helpcreditos = 0;
             }
-            if (GUI.Button(new Rect((float) ((Screen.width / 2) - (50f * onScreenControl.dsx)), (float) ((Screen.height / 2) + (250f * onScreenControl.dsy)), 100f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.voltar))
+            if (GUI.Button(new Rect((Screen.width / 2) - (50f * onScreenControl.dsx), (Screen.height / 2) + (250f * onScreenControl.dsy), 100f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.voltar))
             {
                 helpcreditos = 0;
             }
-            if (GUI.Button(new Rect((float) ((Screen.width / 2) - (170f * onScreenControl.dsx)), (float) ((Screen.height / 2) + (250f * onScreenControl.dsy)), 100f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.site))
+            if (GUI.Button(new Rect((Screen.width / 2) - (170f * onScreenControl.dsx), (Screen.height / 2) + (250f * onScreenControl.dsy), 100f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.site))
             {
                 // Only "us" and "br" have a link, so under any other language this button does
                 // nothing.
@@ -99,7 +99,7 @@ public class botaoHelpCreditos : MonoBehaviour
                     Application.OpenURL("http://www.anatomy-site-br.example/");
                 }
             }
-            if (GUI.Button(new Rect((float) ((Screen.width / 2) + (70f * onScreenControl.dsx)), (float) ((Screen.height / 2) + (250f * onScreenControl.dsy)), 140f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.erro))
+            if (GUI.Button(new Rect((Screen.width / 2) + (70f * onScreenControl.dsx), (Screen.height / 2) + (250f * onScreenControl.dsy), 140f * onScreenControl.dsx, 25f * onScreenControl.dsy), this.erro))
             {
                 // Under "us", the contact button opens the same address as the website button.
                 if (idioma.ew == "us")

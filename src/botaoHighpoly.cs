@@ -38,11 +38,9 @@ public class botaoHighpoly : MonoBehaviour
         }
         if (onScreenControl.showControls == 1)
         {
-            object[] args;
             if (this.botao == 1)
             {
-                args = new object[] { "q", this.rotulo };
-                if (GUI.Button(new Rect((float) (Screen.width - (283f * onScreenControl.dsx)), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(Screen.width - (283f * onScreenControl.dsx), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), "q" + this.rotulo))
                 {
                     // Both manual modes set hpoly to 1.
                     hpoly = 1;
@@ -51,8 +49,7 @@ public class botaoHighpoly : MonoBehaviour
             }
             if (this.botao == 2)
             {
-                args = new object[] { "Q", this.rotulo };
-                if (GUI.Button(new Rect((float) (Screen.width - (283f * onScreenControl.dsx)), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(Screen.width - (283f * onScreenControl.dsx), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), "Q" + this.rotulo))
                 {
                     hpoly = 1;
                     this.botao = 3;
@@ -71,8 +68,7 @@ public class botaoHighpoly : MonoBehaviour
                 {
                     hpoly = 1;
                 }
-                args = new object[] { "A", this.rotulo };
-                if (GUI.Button(new Rect((float) (Screen.width - (283f * onScreenControl.dsx)), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(Screen.width - (283f * onScreenControl.dsx), 10f * onScreenControl.dsy, 35f * onScreenControl.dsx, 35f * onScreenControl.dsy), "A" + this.rotulo))
                 {
                     this.botao = 1;
                     // Leaving automatic mode forces low detail, whatever the frame rate was.

@@ -35,7 +35,6 @@ public class botaoLinfatico : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        object[] args;
         GUI.skin = botaoPele.myskin;
         if (idioma.ew == "br")
         {
@@ -69,10 +68,9 @@ public class botaoLinfatico : MonoBehaviour
         {
             if (this.btnLinfatico == 0)
             {
-                args = new object[] { " : ", this.rotulo };
                 // Same column as the reproductive button, at y = 520*dsy*1.1. At dsy = 1 that is
                 // 572, versus 504.9 for the reproductive button.
-                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), " : " + this.rotulo))
                 {
                     this.estados = GameObject.FindGameObjectsWithTag("noduloslinfaticos");
                     this.estados2 = GameObject.FindGameObjectsWithTag("vasoslinfaticos");
@@ -93,8 +91,7 @@ public class botaoLinfatico : MonoBehaviour
             }
             if (this.btnLinfatico == 1)
             {
-                args = new object[] { "   ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), "   " + this.rotulo))
                 {
                     // Reuses the arrays filled by the last state-0 click or search pass.
                     GameObject[] objArray = this.estados;
@@ -115,8 +112,7 @@ public class botaoLinfatico : MonoBehaviour
             }
             if (this.btnLinfatico == 2)
             {
-                args = new object[] { ":: ", this.rotulo };
-                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), string.Concat(args)))
+                if (GUI.Button(new Rect(10f, (520f * onScreenControl.dsy) * 1.1f, 100f * onScreenControl.dsm, 60f * onScreenControl.dsy), ":: " + this.rotulo))
                 {
                     // When the skin button is in its state 2, the click raises search commands on
                     // every other system instead of changing this one. The musculature gets 2

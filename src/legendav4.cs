@@ -5,13 +5,13 @@ public class legendav4 : MonoBehaviour {
  
 
 	public static object newxray;
-	private object realmaterial;
+	private Material realmaterial;
 	public static object realtag;
-	private object realtag2;
+	private string realtag2;
 	public static int putrealtag;
 	public int select;
 	public object limpatag;
-	public object thetag;
+	public string thetag;
 
 	public string textbr;
 	public string textus;
@@ -50,7 +50,7 @@ public class legendav4 : MonoBehaviour {
 	
 	public void voltacor (int algo) {
 	if (gameObject.tag != "select") {
-	renderer.material = (Material)realmaterial;
+	renderer.material = realmaterial;
 	}
 	}
 
@@ -63,7 +63,7 @@ public class legendav4 : MonoBehaviour {
 	}
 	if (gameObject.tag == "select") {
 	thetag = realtag2;
-	gameObject.renderer.material = (Material)realmaterial;
+	gameObject.renderer.material = realmaterial;
 	legendav2.legenda2 = text + " deselected";
 	}
 
@@ -71,7 +71,7 @@ public class legendav4 : MonoBehaviour {
 	}
 	
 	public void gotag () {
-	gameObject.tag = (string)thetag;
+	gameObject.tag = thetag;
 	}
 	public void Start () {
 		realmaterial = renderer.material;
