@@ -1,9 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Cycles the circulatory meshes tagged venoso, arterial and coracao through three states held in
-/// btnCirculacao: 2 shown with their own materials, 0 x-ray with colliders off, 1 hidden. It starts
-/// at 2, so the first click gives x-ray.
+/// The start screen's help notice: two lines in the language saved in PlayerPrefs "line". la-br
+/// takes the Portuguese lines, and any code without lines of its own the English ones.
 /// </summary>
 [System.Serializable]
 public class LanguageSelector : MonoBehaviour {

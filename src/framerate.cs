@@ -8,7 +8,7 @@ public class framerate : MonoBehaviour
 	private float accum   = 0; // FPS accumulated over the interval
 	private int frames  = 0; // Frames drawn over the interval
 	private float timeleft; // Left time for current interval
-	static public float eu;
+	static public float media;
 	static public int framerate2;
 	
 	
@@ -39,7 +39,7 @@ public class framerate : MonoBehaviour
 			
 			// Truncated, not rounded: 59.9 becomes 59.
 			framerate2 = (int)(accum/frames);
-			eu = accum/frames;
+			media = accum/frames;
 	
 			timeleft = updateInterval;
 			accum = 0.0f;

@@ -8,7 +8,7 @@ public Texture ev;
 
 public Transform target; //Object that the the label is going to be placed above.
  
-private Vector3 thisTransform;
+private Vector3 ponto;
 
 	public string textbr;
 	public string textus;
@@ -19,30 +19,30 @@ private Vector3 thisTransform;
 
 
 public void OnGUI () {
-    thisTransform = Camera.main.WorldToViewportPoint(target.position);
+    ponto = Camera.main.WorldToViewportPoint(target.position);
     if (gameObject.tag == "select" && idioma.ew == "br") {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textbr);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textbr);
     }
     if (gameObject.tag == "select" && idioma.ew == "us") {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textus);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textus);
     }
     if (gameObject.tag == "select" && (idioma.ew == "la-br" || idioma.ew == "la-us")) {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textla);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textla);
     }
     if (gameObject.tag == "select" && idioma.ew == "sp") {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textsp);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textsp);
     }
      if (gameObject.tag == "select" && idioma.ew == "fr") {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textfr);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textfr);
     }
      if (gameObject.tag == "select" && idioma.ew == "jp") {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 22,22), ev);
-    GUI.Label(new Rect(thisTransform.x * Screen.width + 18, Screen.height - thisTransform.y * Screen.height, 200,22), textjp);
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 22,22), ev);
+    GUI.Label(new Rect(ponto.x * Screen.width + 18, Screen.height - ponto.y * Screen.height, 200,22), textjp);
     }
 }
 public void Start () {

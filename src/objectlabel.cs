@@ -7,13 +7,13 @@ public Transform target;  //Object that the the label is going to be placed abov
 
 //Offset position above object (up, above the object, is done with Vector3.up).
 public Vector3 offset = Vector3.up;
-private Vector3 thisTransform;
+private Vector3 ponto;
 
 public void LateUpdate () {
-    thisTransform = Camera.main.WorldToViewportPoint(target.position + offset);
+    ponto = Camera.main.WorldToViewportPoint(target.position + offset);
 }
 
 public void OnGUI () {
-    GUI.Label(new Rect(thisTransform.x * Screen.width, Screen.height - thisTransform.y * Screen.height, 200, 22), "estrutura");
+    GUI.Label(new Rect(ponto.x * Screen.width, Screen.height - ponto.y * Screen.height, 200, 22), "estrutura");
 }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 public class rotate : MonoBehaviour 
 {
 [System.NonSerialized]
-public static int ez = 0;
+public static int modo = 0;
 public Texture rotate0;
 public Texture rotate1;
 public Texture rotate2;
@@ -14,21 +14,21 @@ public void OnGUI() {
   	if(onScreenControl.showControls == 1)  
 	{
 
-	// Each click moves ez one step through 0, 1, 2 and back to 0; at most one branch draws per
+	// Each click moves modo one step through 0, 1, 2 and back to 0; at most one branch draws per
 	// pass because only one value matches.
-	if(ez == 0 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate0))
+	if(modo == 0 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate0))
 	{
-	ez = 1;	
+	modo = 1;	
 	}
 
-	if(ez == 1 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate1))
+	if(modo == 1 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate1))
 	{
-	ez = 2;	
+	modo = 2;	
 	}
 	
-	if(ez == 2 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate2))
+	if(modo == 2 && GUI.Button(new Rect (Screen.width-443*onScreenControl.dsx, 10*onScreenControl.dsy, 35*onScreenControl.dsx, 35*onScreenControl.dsy), rotate2))
 	{
-	ez = 0;	
+	modo = 0;	
 	}
 }
 
